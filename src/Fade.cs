@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Moves the sprite's alpha from FadeStart toward FadeEnd at FadeSpeed per second; the sign of
+/// FadeSpeed sets the direction.
+/// </summary>
+public class fade : MonoBehaviour
+{
+    public float FadeStart;
+    public float FadeEnd;
+    public float FadeSpeed;
+    public float CurrentFade;
+
+    private SpriteRenderer SpriteRenderer;
+    
+    // Use this for initialization
+    void  Start ()
+    {
+        SpriteRenderer = GetComponent<SpriteRenderer>();
+        SpriteRenderer.color = new Color(1, 1, 1, FadeStart);
+        this.CurrentFade = FadeStart;
+    }
+    
+    void FixedUpdate ()
+    {
+        this.CurrentFade += FadeSpeed * Time.deltaTime;
+
+        if (FadeSpeed > 0)
+        {
+            if (this.CurrentFade > FadeEnd)
+            {
+                this.CurrentFade = FadeEnd;
+            }
+        }
+        else
+        {
+            if (this.CurrentFade < FadeEnd)
+            {
+                this.CurrentFade = FadeEnd;
+            }
+        }
+
+        // Once clamped to FadeEnd the colour is not written again, so the last frame before the
+        // clamp sets the final alpha.
+        if (CurrentFade != FadeEnd)
+        {
+            SpriteRenderer.color = new Color(1, 1, 1, this.CurrentFade);
+        }
+    }
+}
