@@ -133,9 +133,9 @@ public class GameLogic : MonoBehaviour {
 			if (IsAdMobLevel > 1000){
 				IsAdMobLevel = 0;
 			}
-			// Random.Range(0,100) yields 0..99 and the test is inclusive, so a value of 30 gives
-			// 31 chances in 100 and any value of 99 or more always preloads an ad.
-			if (AdPercentage <= LoopGeneral.AdOnWinPerCentageChange[IsAdMobLevel]){
+			// Random.Range(0,100) yields 0..99, so a value of 30 gives 30 chances in 100, 0 none
+			// and 100 always preloads an ad.
+			if (AdPercentage < LoopGeneral.AdOnWinPerCentageChange[IsAdMobLevel]){
 				ShowAdMob = true;
 				AdMob.PreloadInterstitialAd("End Of Level");
 			}else{

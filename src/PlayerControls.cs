@@ -358,12 +358,10 @@ public class PlayerControls : MonoBehaviour {
 										CPlayerSpeed = PlayerSpeed;
 								}else{
 										// With GraduateSpeed, speed builds by AccelerationSpeed
-										// per step from 0 after each landing up to PlayerSpeed.
-										// The cap assumes a positive speed; when heading the other
-										// way PlayerSpeed is negative and the cap snaps it
-										// straight there.
-										CPlayerSpeed += AccelerationSpeed;
-										if(CPlayerSpeed > PlayerSpeed){
+										// per step from 0 after each landing up to PlayerSpeed,
+										// in either direction.
+										CPlayerSpeed += Mathf.Sign(PlayerSpeed) * AccelerationSpeed;
+										if(Mathf.Abs(CPlayerSpeed) > Mathf.Abs(PlayerSpeed)){
 												CPlayerSpeed = PlayerSpeed;
 										}
 								}
