@@ -136,7 +136,7 @@ namespace UnityEngine
 			get
 			{
 				Vector3 S = transform.lossyScale;
-				return new Bounds(transform.position, new Vector3(Mathf.Abs(Size.x * S.x), Mathf.Abs(Size.y * S.y), 0));
+				return new Bounds(new Vector3(transform.position.x, transform.position.y, 0), new Vector3(Mathf.Abs(Size.x * S.x), Mathf.Abs(Size.y * S.y), 0));
 			}
 		}
 	}

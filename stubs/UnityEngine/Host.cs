@@ -85,13 +85,16 @@ namespace UnityEngine
 			foreach (GameObject GO in Objects.ToArray())
 				if (GO && !IsKept(GO)) DestroyNow(GO);
 			Pressed = null;
+			// as Unity, not for the first scene
+			bool First = Application.loadedLevelName == "";
 			Application.loadedLevelName = name;
 			Application.loadedLevel = SceneNames.IndexOf(name);
 			Loading++;
 			Builders[name]();
 			Loading--;
 			foreach (GameObject GO in Objects.ToArray()) AwakeAll(GO);
-			foreach (GameObject GO in Objects.ToArray()) Send(GO, "OnLevelWasLoaded", Application.loadedLevel);
+			if (!First)
+				foreach (GameObject GO in Objects.ToArray()) Send(GO, "OnLevelWasLoaded", Application.loadedLevel);
 		}
 
 		// one frame of the player loop
@@ -105,6 +108,15 @@ namespace UnityEngine
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 
+			StartAll();
+			for (Accumulator += Time.deltaTime; Accumulator >= FixedStep; Accumulator -= FixedStep)
+			{
+				Time.deltaTime = FixedStep;
+				StartAll();
+				Broadcast("FixedUpdate");
+				Physics();
+			}
+			Time.deltaTime = seconds * Time.timeScale;
 			if (Input.Down)
 			{
 				Input.mousePosition = PressPoint;
@@ -118,15 +130,6 @@ namespace UnityEngine
 				Pressed = null;
 			}
 
-			StartAll();
-			for (Accumulator += Time.deltaTime; Accumulator >= FixedStep; Accumulator -= FixedStep)
-			{
-				Time.deltaTime = FixedStep;
-				StartAll();
-				Broadcast("FixedUpdate");
-				Physics();
-			}
-			Time.deltaTime = seconds * Time.timeScale;
 			StartAll();
 			Broadcast("Update");
 			Resume(false);
