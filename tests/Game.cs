@@ -43,6 +43,11 @@ public static class Game {
 		return GameObject.Find(Name).GetComponent<T>();
 	}
 
+	// every live object of that name
+	public static GameObject[] All (string Name) {
+		return Array.FindAll(Host.Objects.ToArray(), GO => GO.name == Name);
+	}
+
 	public static string Text (string Name) {
 		return Get<TextMesh>(Name).text;
 	}
