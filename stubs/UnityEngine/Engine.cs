@@ -2,21 +2,18 @@
 using System;
 using System.Collections.Generic;
 
-namespace UnityEngine
-{
+namespace UnityEngine {
 	public class Sprite : Object { }
 	public class AudioClip : Object { }
 	public class Material : Object { }
 	public class Font : Object { }
 
-	public class TextAsset : Object
-	{
+	public class TextAsset : Object {
 		public TextAsset(string text) { this.text = text; }
 		public string text { get; private set; }
 	}
 
-	public class Texture2D : Object
-	{
+	public class Texture2D : Object {
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap) { this.width = width; this.height = height; }
 		public int width { get; private set; }
 		public int height { get; private set; }
@@ -29,24 +26,21 @@ namespace UnityEngine
 	public enum KeyCode { None, Escape }
 	public enum SystemLanguage { English }
 
-	public class WaitForSeconds
-	{
+	public class WaitForSeconds {
 		internal float Seconds;
 		public WaitForSeconds(float seconds) { Seconds = seconds; }
 	}
 
 	public class WaitForEndOfFrame { }
 
-	public static class Time
-	{
+	public static class Time {
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
 		public static int frameCount { get; internal set; }
 		public static float timeScale = 1f;
 	}
 
-	public static class Input
-	{
+	public static class Input {
 		internal static bool Down, Up;
 		internal static KeyCode Key;
 
@@ -56,15 +50,13 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return Key == key; }
 	}
 
-	public static class Screen
-	{
+	public static class Screen {
 		public static int width { get; private set; } = 480;
 		public static int height { get; private set; } = 800;
 		public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
 	}
 
-	public static class Application
-	{
+	public static class Application {
 		public static string loadedLevelName { get; internal set; } = "";
 		public static int loadedLevel { get; internal set; }
 		public static SystemLanguage systemLanguage { get { return SystemLanguage.English; } }
@@ -75,8 +67,7 @@ namespace UnityEngine
 		public static void OpenURL(string url) { Debug.Log("Open url: " + url); }
 	}
 
-	public static class PlayerPrefs
-	{
+	public static class PlayerPrefs {
 		internal static Dictionary<string, int> Ints = new Dictionary<string, int>();
 
 		public static int GetInt(string key) { int Value; Ints.TryGetValue(key, out Value); return Value; }
@@ -85,34 +76,28 @@ namespace UnityEngine
 		public static void DeleteAll() { Ints.Clear(); }
 	}
 
-	public static class Resources
-	{
-		public static Object Load(string path)
-		{
+	public static class Resources {
+		public static Object Load(string path) {
 			Object Asset;
 			Host.Resources.TryGetValue(path, out Asset);
 			return Asset;
 		}
 	}
 
-	public static class Debug
-	{
+	public static class Debug {
 		public static void Log(object message) { Console.WriteLine(message); }
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
 	}
 
-	public struct LayerMask
-	{
+	public struct LayerMask {
 		public static int NameToLayer(string layerName) { return layerName == "UI" ? 5 : -1; }
 	}
 
-	public static class Physics2D
-	{
+	public static class Physics2D {
 		// with a zero direction, a test of the point against the colliders on the mask's layers
-		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
-		{
+		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask) {
 			RaycastHit2D Hit = new RaycastHit2D();
 			Hit.collider = Host.ColliderAt(origin, layerMask);
 			return Hit;
