@@ -131,7 +131,7 @@ public class LevelTests {
 		for (int i = 0; i < 10; i += 2) {
 			Transform Lower = Ledges[i].transform, Upper = Ledges[i + 1].transform;
 			Assert.InRange(Lower.position.y, -3 + 3.5f * (i / 2 + 1) - 0.3f, -3 + 3.5f * (i / 2 + 1) + 0.3f);
-			Assert.Equal(Lower.position.y + 1.2f, Upper.position.y, 3);
+			Assert.InRange(Upper.position.y - Lower.position.y, 1.199f, 1.201f);
 			Assert.Equal(-1, Upper.localScale.x);
 			Assert.Equal(180, Upper.eulerAngles.z, 3);
 		}

@@ -210,8 +210,9 @@ public class MenuTests {
 		Game.Do("wait 3");
 		GameObject[] Birds = Game.All("FakePlayer(Clone)");
 		Assert.Equal(2, Birds.Length);
-		Game.Do("tap Logo");
-		Assert.True(Birds[0].GetComponent<Rigidbody2D>().velocity.y > 0);
+		float Y = Birds[0].transform.position.y;
+		Game.Do("tap Logo", "wait 0.2");
+		Assert.True(Birds[0].transform.position.y > Y + 0.5f);
 	}
 
 	[Fact]
