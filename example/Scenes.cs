@@ -539,7 +539,10 @@ public static class Scenes {
 
 	// a sprite to tap, with its label when given
 	static GameObject Button (string Name, Transform Parent, float X, float Y, string Label) {
-		GameObject GO = Box(Draw(Make(Name, Parent, X, Y), Name), 1.2f, 0.6f, 0).gameObject;
+		BoxCollider2D Collider = Box(Draw(Make(Name, Parent, X, Y), Name), 1.2f, 0.6f, 0);
+		// a trigger, so that the birds fly through it
+		Collider.isTrigger = true;
+		GameObject GO = Collider.gameObject;
 		if (Label != null) {
 			Write(GO, Label);
 		}

@@ -210,9 +210,11 @@ public class MenuTests {
 		Game.Do("wait 3");
 		GameObject[] Birds = Game.All("FakePlayer(Clone)");
 		Assert.Equal(2, Birds.Length);
-		float Y = Birds[0].transform.position.y;
+		// the higher one, as one may stand on the other
+		Transform Bird = Birds[0].transform.position.y > Birds[1].transform.position.y ? Birds[0].transform : Birds[1].transform;
+		float Y = Bird.position.y;
 		Game.Do("tap Logo", "wait 0.2");
-		Assert.True(Birds[0].transform.position.y > Y + 0.5f);
+		Assert.True(Bird.position.y > Y + 0.5f);
 	}
 
 	[Fact]
