@@ -210,8 +210,11 @@ public class MenuTests {
 		Game.Do("wait 3");
 		GameObject[] Birds = Game.All("FakePlayer(Clone)");
 		Assert.Equal(2, Birds.Length);
-		// the higher one, as one may stand on the other
-		Transform Bird = Birds[0].transform.position.y > Birds[1].transform.position.y ? Birds[0].transform : Birds[1].transform;
+		// one alone, so that no other bird is in its way
+		PlayerPrefs.SetInt("HigherLevel", 2);
+		Host.LoadScene("start-screen");
+		Game.Do("wait 3");
+		Transform Bird = Game.All("FakePlayer(Clone)")[0].transform;
 		float Y = Bird.position.y;
 		Game.Do("tap Logo", "wait 0.2");
 		Assert.True(Bird.position.y > Y + 0.5f);
