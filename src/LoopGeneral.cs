@@ -80,6 +80,7 @@ public class LoopGeneral : MonoBehaviour {
 			if (SceneName[i] == CurrentName){
 				if (MusicName[i] == null){
 					MusicManager.stop();
+					PlayingMusic = null;
 					return;
 				}else if (PlayingMusic != MusicName[i].name){
 					

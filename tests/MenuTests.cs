@@ -85,8 +85,12 @@ public class MenuTests {
 		Assert.True(Music.isPlaying);
 		Assert.Equal(0.2f, Music.volume);
 
-		Game.Do("tap credits", "wait 1.1");
+		Game.Do("tap credits", "wait 2");
 		Assert.False(Music.isPlaying);
+		Game.Do("wait 6", "tap back", "wait 2");
+		Assert.Equal("music-menus", Music.clip.name);
+		Assert.Equal(0.2f, Music.volume);
+		Assert.True(Music.isPlaying);
 		Host.LoadScene("1");
 		Assert.Equal("music-levels", Music.clip.name);
 		Assert.True(Music.isPlaying);

@@ -86,12 +86,13 @@ namespace UnityEngine {
 		public float volume = 1f;
 		public float pitch = 1f;
 		public bool isPlaying;
+		bool Paused;		// only a paused source is resumed; a stopped one stays stopped
 
-		public void Play() { isPlaying = true; }
+		public void Play() { isPlaying = true; Paused = false; }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
-		public void UnPause() { isPlaying = clip != null; }
+		public void Stop() { isPlaying = false; Paused = false; }
+		public void Pause() { Paused = Paused || isPlaying; isPlaying = false; }
+		public void UnPause() { isPlaying = isPlaying || Paused; Paused = false; }
 	}
 
 	public class Rigidbody2D : Component {
