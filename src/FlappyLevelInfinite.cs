@@ -52,7 +52,7 @@ public class FlappyLevelInfinite : MonoBehaviour
             // Up
             else if (dif >= MaxDif)
             {
-                float ry = SpacingY * IndexNext;
+                float ry = SpacingY * (IndexNext - IndexTotal - 1);
 
                 NGO[i].transform.position = new Vector3(NGO[i].transform.position.x, ry, NGO[i].transform.position.z);
 

@@ -1,4 +1,5 @@
 // Jobs 9 to 19 of shared/jobs.md: the levels, from the start screen to the win and game-over screens, and the services they call.
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -197,7 +198,16 @@ public class LevelTests {
 		Assert.Equal("2", Game.Text("GatesCounter"));
 		Assert.Equal("2", Game.Text("GatesShadow"));
 		Assert.Contains(Game.All("WallPiece(Clone)"), Piece => Piece.transform.position.y == 40);
-		Game.Do("tap", "wait 5");
+		// fallen back to the floor, the walls come down again, one a slot; then flaps up to the third gate's block
+		Game.Do("wait 3");
+		float[] Heights = Array.ConvertAll(Game.All("WallPiece(Clone)"), Piece => Piece.transform.position.y);
+		Array.Sort(Heights);
+		Assert.Equal(new float[] {0, 8, 16, 24}, Heights);
+		for (int i = 0; i < 8; i++) {
+			Game.Do("tap", "wait 0.3");
+			Assert.InRange(GameObject.Find("Player").transform.position.x, -2.5f, 2.5f);
+		}
+		Game.Do("wait 5");
 		Assert.True(GameObject.FindGameObjectWithTag("LostLevelScreen"));
 		Assert.Equal("2", Game.Text("Score"));
 		Assert.Equal("2", Game.Text("BestScore"));
