@@ -52,9 +52,9 @@ public class GooglePlay_Connect : MonoBehaviour {
 	
 	
 	void OnPlayerConnected() {
-		// Drops both listeners so one connect does not set the buttons again later.
+		// Drops its connect listener so one connect does not set the buttons again later; the
+		// disconnect listener stays to turn them off.
 		GooglePlayConnection.instance.removeEventListener("player_connected", OnPlayerConnected);
-		GooglePlayConnection.instance.removeEventListener("player_disconnected", OnPlayerDisconnected);
 		
 		SpriteRenderer.sprite = SpriteConnected;
 		GooglePlay_Goto_Achievements.IsActive = true;

@@ -301,11 +301,24 @@ public class LevelTests {
 		Assert.Contains("Android: open store page market://details?id=com.example.flap", Game.Printed);
 		Assert.Contains("Android: message Accounts Loaded: Device contains following google accounts:", Game.Printed);
 
-		Game.Do("tap disconnect");
-		Assert.Equal("Player Diconnected", Game.Text("status"));
-		Assert.Equal(GPConnectionState.STATE_DISCONNECTED, GooglePlayConnection.state);
-		Game.Do("tap sign-in");
-		Assert.Equal(GPConnectionState.STATE_CONNECTED, GooglePlayConnection.state);
+		// signed out, the sign-in and both pages are off, and so again after a visit to the level grid
+		for (int i = 0; i < 2; i++) {
+			Game.Do("tap disconnect");
+			Assert.Equal("Player Diconnected", Game.Text("status"));
+			Assert.Equal(GPConnectionState.STATE_DISCONNECTED, GooglePlayConnection.state);
+			Assert.Equal("sign-in", Game.Sprite("sign-in"));
+			Assert.Equal("achievements-off", Game.Sprite("GooglePlay_Goto_Achievements"));
+			Assert.Equal("leaderboards-off", Game.Sprite("GooglePlay_Goto_Leaderboards"));
+			int Seen = Game.Printed.Length;
+			Game.Do("tap GooglePlay_Goto_Achievements");
+			Assert.DoesNotContain("achievements page", Game.Printed.Substring(Seen));
+			Game.Do("tap sign-in");
+			Assert.Equal(GPConnectionState.STATE_CONNECTED, GooglePlayConnection.state);
+			Assert.Equal("signed-in", Game.Sprite("sign-in"));
+			Assert.Equal("achievements", Game.Sprite("GooglePlay_Goto_Achievements"));
+			Assert.Equal("leaderboards", Game.Sprite("GooglePlay_Goto_Leaderboards"));
+			Game.Do("tap play", "wait 1.1", "tap back", "wait 1.1");
+		}
 	}
 
 	[Fact]
