@@ -34,12 +34,12 @@ public class SoundOnOff : MonoBehaviour {
 		if(IsOn == 1) {
 			SpriteRenderer.sprite = On;
 			PlayerPrefs.SetInt("SoundOnOff", 0);
-			SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("Button", "Options", "Sound OFF");
+			SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("Button", "Options", "Sound ON");
 		}
 		else {
 			SpriteRenderer.sprite = Off;
 			PlayerPrefs.SetInt("SoundOnOff", 1);
-			SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("Button", "Options", "Sound ON");
+			SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("Button", "Options", "Sound OFF");
 		}
 	}
 	

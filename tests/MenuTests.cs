@@ -59,12 +59,15 @@ public class MenuTests {
 		Game.Do("tap sound");
 		Assert.Equal(1, PlayerPrefs.GetInt("SoundOnOff"));
 		Assert.Equal("sound-off", Game.Sprite("sound"));
+		Assert.Contains("event Button / Options / Sound OFF", Game.Printed);
+		Assert.DoesNotContain("Sound ON", Game.Printed);
 		Game.Do("tap play");
 		Assert.False(Game.Get<AudioSource>("play").isPlaying);
 
 		Game.Do("wait 1.1", "tap Back", "wait 1.1", "tap sound");
 		Assert.Equal(0, PlayerPrefs.GetInt("SoundOnOff"));
 		Assert.Equal("sound-on", Game.Sprite("sound"));
+		Assert.Contains("event Button / Options / Sound ON", Game.Printed);
 		Game.Do("tap play");
 		Assert.True(Game.Get<AudioSource>("play").isPlaying);
 	}
