@@ -20,6 +20,7 @@ public static class Program {
 	public static void Do (string Line) {
 		string[] Words = Line.Trim().Split(new char[] {' '}, 2);
 		string Arg = Words.Length > 1 ? Words[1].Trim() : string.Empty;
+		float Seconds;
 
 		if (Words[0] == "tap" && Arg == string.Empty) {
 			Tap(new Vector3(Screen.width / 2f, Screen.height / 2f, 0));
@@ -30,8 +31,8 @@ public static class Program {
 			}else{
 				Tap(Camera.main.WorldToScreenPoint(GO.transform.position));
 			}
-		}else if (Words[0] == "wait") {
-			Host.Run(float.Parse(Arg, CultureInfo.InvariantCulture));
+		}else if (Words[0] == "wait" && float.TryParse(Arg, NumberStyles.Float, CultureInfo.InvariantCulture, out Seconds)) {
+			Host.Run(Seconds);
 		}else if (Words[0] == "back") {
 			Host.PressKey(KeyCode.Escape);
 			Host.Frame(1f / 60f);

@@ -29,6 +29,8 @@ public static class Scenes {
 		}
 		Host.AddScene("1001", () => Level(1001));
 		Host.AddScene("credits", Credits);
+		// the background birds fly through each other
+		Physics2D.IgnoreLayerCollision(12, 12);
 
 		Host.AddResource("Prefabs/GeneralLoop", GeneralLoop(Host.Prefab("GeneralLoop")));
 		foreach (string Name in new string[] {"BabyCall", "clickmenu", "playerflap", "playerdie", "tile1"}) {
@@ -116,13 +118,15 @@ public static class Scenes {
 		// background birds, one for every multiple of 5 below HigherLevel + PopulationBoost, on their own floor
 		FakePlayerSpawner Spawner = Make("FakePlayerSpawner", null, 0, 0).AddComponent<FakePlayerSpawner>();
 		GameObject Fake = Draw(Host.Prefab("FakePlayer"), "bird");
-		Box(Fake, 1, 1, 0);
+		Box(Fake, 1, 1, 12);
 		Fake.AddComponent<Rigidbody2D>().fixedAngle = true;
 		Fake.AddComponent<Animator>();
 		Fake.AddComponent<FakePlayerControls>();
 		Spawner.FakePlayer = Fake;
 		Spawner.PopulationBoost = 4;
-		Floor(-4, -5, 30);
+		// walls and a ceiling round the birds' whole spawn range
+		Floor(-4, -5, 30, 6.5f);
+		Box(Draw(Make("Ceiling", null, 0, 16.5f, -5), "ground"), 14, 1, 21);
 	}
 
 	// the level grid: open levels show their best and load on a tap, locked ones do not
@@ -292,7 +296,7 @@ public static class Scenes {
 	// a numbered level: hazards on the floor but for the bird's pad, ledges and babies on the way up, the nest at the top;
 	// from level 2 an electric floor, from 3 enemies and a missile, from 4 a lift and a cloud, from 5 a pipe that jumps ahead
 	static void Pieces (int Number) {
-		Floor(Ground, 0, 30);
+		Floor(Ground, 0, 30, 3);
 		Box(Draw(Make("Spikes", null, 0.05f, Ground + 0.15f), "spikes"), 1.7f, 0.3f, 18);
 		if (Number == 1) {
 			Box(Draw(Make("Spikes", null, 1.7f, Ground + 0.15f), "spikes"), 1.6f, 0.3f, 18);
@@ -479,11 +483,11 @@ public static class Scenes {
 		return GO;
 	}
 
-	// a floor with its top at Y, and a wall on each side
-	static void Floor (float Y, float Z, float Height) {
-		Box(Draw(Make("Ground", null, 0, Y - 0.5f, Z), "ground"), 12, 1, 21);
-		Box(Draw(Make("WallLeft", null, -3, Y + Height / 2, Z), "wall"), 1, Height, 21);
-		Box(Draw(Make("WallRight", null, 3, Y + Height / 2, Z), "wall"), 1, Height, 21);
+	// a floor with its top at Y, and a wall on each side at WallX
+	static void Floor (float Y, float Z, float Height, float WallX) {
+		Box(Draw(Make("Ground", null, 0, Y - 0.5f, Z), "ground"), 4 * WallX, 1, 21);
+		Box(Draw(Make("WallLeft", null, -WallX, Y + Height / 2, Z), "wall"), 1, Height, 21);
+		Box(Draw(Make("WallRight", null, WallX, Y + Height / 2, Z), "wall"), 1, Height, 21);
 	}
 
 	// an ad banner at the bottom, shown at once

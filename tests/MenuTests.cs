@@ -16,8 +16,10 @@ public class MenuTests {
 		Game.Do("wait 1.6");
 		Assert.Equal("start-screen", Application.loadedLevelName);
 
+		// a wait that is no number lists the commands, and the next one runs
 		Game.Open("splash");
-		Game.Do("tap SplashScreen", "wait 0.5");
+		Game.Do("wait abc", "tap SplashScreen", "wait 0.5");
+		Assert.Contains("(tap, tap NAME, wait SECONDS, back, show)", Game.Printed);
 		Assert.True(Fade() > 0.3f);
 		Game.Do("wait 0.6");
 		Assert.Equal("start-screen", Application.loadedLevelName);
@@ -212,19 +214,24 @@ public class MenuTests {
 	public void BackgroundBirdsComeWithProgressAndFlapOnTaps () {
 		Game.Menu();
 		Assert.Null(GameObject.Find("FakePlayer(Clone)"));
-		PlayerPrefs.SetInt("HigherLevel", 7);
+		PlayerPrefs.SetInt("HigherLevel", 12);
 		Host.LoadScene("start-screen");
 		Game.Do("wait 3");
 		GameObject[] Birds = Game.All("FakePlayer(Clone)");
-		Assert.Equal(2, Birds.Length);
-		// one alone, so that no other bird is in its way
-		PlayerPrefs.SetInt("HigherLevel", 2);
-		Host.LoadScene("start-screen");
-		Game.Do("wait 3");
-		Transform Bird = Game.All("FakePlayer(Clone)")[0].transform;
-		float Y = Bird.position.y;
+		Assert.Equal(3, Birds.Length);
+		float[] Y = System.Array.ConvertAll(Birds, Bird => Bird.transform.position.y);
 		Game.Do("tap Logo", "wait 0.2");
-		Assert.True(Bird.position.y > Y + 0.5f);
+		for (int i = 0; i < Birds.Length; i++) {
+			Assert.True(Birds[i].transform.position.y > Y[i] + 0.5f);
+		}
+		// a tap every half second for 30 seconds, and every bird stays between the walls and above the floor
+		for (int t = 0; t < 60; t++) {
+			Game.Do("tap Logo", "wait 0.5");
+			foreach (GameObject Bird in Birds) {
+				Assert.InRange(Bird.transform.position.x, -6f, 6f);
+				Assert.True(Bird.transform.position.y > -4f);
+			}
+		}
 	}
 
 	[Fact]

@@ -96,6 +96,16 @@ namespace UnityEngine {
 	}
 
 	public static class Physics2D {
+		// the layer pairs that pass through each other, as the project's physics settings set them
+		static HashSet<(int, int)> Ignored = new HashSet<(int, int)>();
+
+		public static void IgnoreLayerCollision(int layer1, int layer2) {
+			Ignored.Add((layer1, layer2));
+			Ignored.Add((layer2, layer1));
+		}
+
+		public static bool GetIgnoreLayerCollision(int layer1, int layer2) { return Ignored.Contains((layer1, layer2)); }
+
 		// with a zero direction, a test of the point against the colliders on the mask's layers
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask) {
 			RaycastHit2D Hit = new RaycastHit2D();

@@ -352,7 +352,7 @@ namespace UnityEngine {
 				if (Body == null) continue;
 				for (int b = 0; b < All.Count; b++) {
 					Collider2D B = All[b];
-					if (B.gameObject == A.gameObject || (B.GetComponent<Rigidbody2D>() != null && b < a) || !A || !B) continue;
+					if (B.gameObject == A.gameObject || (B.GetComponent<Rigidbody2D>() != null && b < a) || !A || !B || Physics2D.GetIgnoreLayerCollision(A.gameObject.layer, B.gameObject.layer)) continue;
 					Bounds BoxA = A.Box, BoxB = B.Box;
 					if (!BoxA.Intersects(BoxB)) continue;
 					Now.Add((A, B));
