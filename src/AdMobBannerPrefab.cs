@@ -90,7 +90,9 @@ public class AdMobBannerPrefab : MonoBehaviour {
 				registerdBanners.Add(sceneBannerId, banner);
 			}
 			
-			// A banner still loading is not shown here; showing waits until it has loaded.
+			// A banner still loading is not shown here; showing waits until it has loaded, also for
+			// one that an earlier visit told not to show.
+			banner.ShowOnLoad = true;
 			if (banner.IsLoaded == true && banner.IsOnScreen == false ){
 				banner.Show();
 			}

@@ -40,9 +40,9 @@ public class fade : MonoBehaviour
             }
         }
 
-        // Once clamped to FadeEnd the colour is not written again, so the last frame before the
-        // clamp sets the final alpha.
-        if (CurrentFade != FadeEnd)
+        // Written until the sprite holds FadeEnd, so the clamped value is the final alpha; then
+        // not written again.
+        if (SpriteRenderer.color.a != FadeEnd)
         {
             SpriteRenderer.color = new Color(1, 1, 1, this.CurrentFade);
         }

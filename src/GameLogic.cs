@@ -496,7 +496,7 @@ public class GameLogic : MonoBehaviour {
 			}
 			
 			// to move smoothly
-			WinScreen.transform.position = Vector3.SmoothDamp(WinScreen.transform.position, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y + TopMargeMenu, StartScreen.transform.position.z), ref velocity, 0.1f); 
+			WinScreen.transform.position = Vector3.SmoothDamp(WinScreen.transform.position, new Vector3(Camera.main.transform.position.x, Camera.main.transform.position.y + TopMargeMenu, WinScreen.transform.position.z), ref velocity, 0.1f); 
 			
 		}else if(!Show){
 			WinScreen.SetActive(false);

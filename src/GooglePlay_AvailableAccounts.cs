@@ -17,6 +17,13 @@ public class GooglePlay_AvailableAccounts : MonoBehaviour {
 		
 	}
 	
+	void OnDestroy() {
+		// Skips removal when the manager is gone at shutdown, so the instance is not made again.
+		if(!GooglePlayManager.IsDestroyed) {
+			GooglePlayManager.instance.removeEventListener ("avaliable_device_account_loaded", OnAccsLoaded);
+		}
+	}
+	
 	void OnMouseDown() {
 		print ("Available Accounts Clicked");
 		GooglePlayManager.instance.RetriveDeviceGoogleAccounts ();

@@ -19,6 +19,15 @@ public class GooglePlay_Connect : MonoBehaviour {
 		ProcessLogin ();
 	}
 	
+	void OnDestroy() {
+		// Skips removal when the connection object is gone at shutdown, so the instance is not
+		// made again.
+		if(!GooglePlayConnection.IsDestroyed) {
+			GooglePlayConnection.instance.removeEventListener("player_connected", OnPlayerConnected);
+			GooglePlayConnection.instance.removeEventListener("player_disconnected", OnPlayerDisconnected);
+		}
+	}
+	
 	
 	void OnMouseDown() {
 		
@@ -68,7 +77,9 @@ public class GooglePlay_Connect : MonoBehaviour {
 	void OnPlayerDisconnected() {
 		SpriteRenderer.sprite = SpriteDisconnected;
 		
-		// A drop ends the session fully, so a new tap begins a clean sign in.
+		// A drop ends the session fully and drops this listener, so a new tap begins a clean sign
+		// in with a new pair.
+		GooglePlayConnection.instance.removeEventListener("player_disconnected", OnPlayerDisconnected);
 		GooglePlayConnection.instance.disconnect ();
 		GooglePlay_Goto_Achievements.IsActive = false;
 		GooglePlay_Goto_Leaderboards.IsActive = false;

@@ -37,8 +37,9 @@ public class HUDFPS : MonoBehaviour
 		{
 			if (IsActive){
 				timeleft -= Time.deltaTime;
-				// Sums instant fps scaled by timeScale, so a paused game reads as zero.
-				accum += Time.timeScale/Time.deltaTime;
+				// Sums instant fps scaled by timeScale, so a paused game, with no frame time,
+				// reads as zero.
+				accum += Time.deltaTime > 0 ? Time.timeScale/Time.deltaTime : 0;
 				++frames;
 		 
 				if( timeleft <= 0.0 )

@@ -86,9 +86,9 @@ public class PlayerControls : MonoBehaviour {
 						Anim.SetBool ("IsElec", true);
 						rigidbody2D.fixedAngle = false;
 
-						// The effects run only on the first lethal hit; IsDied is set below either
-						// way.
-						if(!IsDied){
+						// The effects run only on the first lethal hit, and never in GodMode; IsDied
+						// is set below either way.
+						if(!IsDied && !GodMode){
 
 								if(Plume != null){
 										for (int i = 0; i < 8; i++) {
