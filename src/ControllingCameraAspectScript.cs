@@ -6,8 +6,8 @@ public class ControllingCameraAspectScript : MonoBehaviour
     {
         // Target shape is 2:3; screens narrower than that get a larger orthographic size, e.g.
         // 9:16 adds (0.667-0.5625)*17, about 1.8.
-        float aspect = (float)2 / 3;
-        float ar = (float)Screen.width / (float)Screen.height;
+        float aspect = 2f / 3;
+        float ar = (float)Screen.width / Screen.height;
         float adf = aspect - ar;
         float zoomy = 0;
 

@@ -264,7 +264,7 @@ public class GameLogic : MonoBehaviour {
 
 		// I have some babies and found some
 		if (FoundBabies > 0 && TotalBabies > 0){
-			Ratio = (float)FoundBabies / (float)TotalBabies;
+			Ratio = (float)FoundBabies / TotalBabies;
 		}else if (TotalBabies == 0){	// I didn't have any babies
 			Ratio = 1;
 		}else{							// either I didn't wait for babies or End of the game (time out !)

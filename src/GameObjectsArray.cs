@@ -33,7 +33,7 @@ public class GameObjectsArray : MonoBehaviour {
 				
 			// else spawn enemy 2	
 			}else if (GOAlt != null){
-				GameObject GO2 = (GameObject) Instantiate(GOAlt, new Vector3(transform.position.x + Point.x , transform.position.y + Point.y , transform.position.z + Random.Range (-.3f, .3f)), Quaternion.identity);
+				Instantiate(GOAlt, new Vector3(transform.position.x + Point.x , transform.position.y + Point.y , transform.position.z + Random.Range (-.3f, .3f)), Quaternion.identity);
 				
 			}
 			

@@ -25,7 +25,7 @@ public class RateGame : MonoBehaviour {
 		
 		SA_Singleton<AndroidGoogleAnalytics>.instance.SendEvent("Button", "Pressed", "Rate Game");
 		
-		AndroidRateUsPopUp rateUsPopUp = AndroidRateUsPopUp.Create (Title,Msg,Url);
+		AndroidRateUsPopUp.Create (Title,Msg,Url);
 		
 	}
 }
