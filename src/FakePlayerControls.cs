@@ -40,11 +40,11 @@ public class FakePlayerControls : MonoBehaviour {
 
 								// Vector3.Angle returns 0 to 180, so the checks above 225 and 315
 								// never match; the three branches are ceiling, floor and wall.
-								float Angle1 = Vector3.Angle (contact.normal, Vector3.up);
+								float Angle = Vector3.Angle (contact.normal, Vector3.up);
 
-								if(Angle1 > 135 && Angle1 < 225){
+								if(Angle > 135 && Angle < 225){
 
-								}else if(Angle1 < 45 || Angle1 > 315){
+								}else if(Angle < 45 || Angle > 315){
 										IsOnGround = true;
 										Anim.SetBool("IsGounded",true);
 										CTimerOnGroundChangeDir = TimerOnGroundChangeDir;

@@ -47,18 +47,18 @@ public class FlappyLevel : MonoBehaviour
             // rather than on a fixed period.
             if (i % Random.Range(2, 6) == 0 && BottomPipeDeco)
             {
-                GameObject GO2 = (GameObject)Instantiate(BottomPipeDeco, new Vector3(transform.position.x + rx, transform.position.y + ry, transform.position.z), Quaternion.identity);
-                GO2.transform.parent = transform;
+                GameObject DecoGO = (GameObject)Instantiate(BottomPipeDeco, new Vector3(transform.position.x + rx, transform.position.y + ry, transform.position.z), Quaternion.identity);
+                DecoGO.transform.parent = transform;
             }
 
             if (!DisableMirroredObj)
             {
                 // The mirrored copy sits Opening above its partner, flipped and turned 180 degrees
                 // to form the upper side of the gate.
-                GameObject GO3 = (GameObject)Instantiate(this.GO, new Vector3(transform.position.x + rx, transform.position.y + ry + Opening, transform.position.z), Quaternion.identity);
-                GO3.transform.localScale = new Vector3(-1, 1, 1);
-                GO3.transform.Rotate(new Vector3(0, 0, 180));
-                GO3.transform.parent = transform;
+                GameObject MirroredGO = (GameObject)Instantiate(this.GO, new Vector3(transform.position.x + rx, transform.position.y + ry + Opening, transform.position.z), Quaternion.identity);
+                MirroredGO.transform.localScale = new Vector3(-1, 1, 1);
+                MirroredGO.transform.Rotate(new Vector3(0, 0, 180));
+                MirroredGO.transform.parent = transform;
             }
 
             // Boneco No Meio
@@ -66,12 +66,12 @@ public class FlappyLevel : MonoBehaviour
             {
                 // Every fifth gate places a Baby halfway into the opening; the prefab must carry a
                 // Baby component.
-                GameObject GO4 = (GameObject)Instantiate(this.Baby, new Vector3(transform.position.x + rx, transform.position.y + ry + Opening/2, transform.position.z), Quaternion.identity);
+                GameObject BabyGO = (GameObject)Instantiate(this.Baby, new Vector3(transform.position.x + rx, transform.position.y + ry + Opening/2, transform.position.z), Quaternion.identity);
 
                 // Begin fliag now
-                GO4.GetComponent<Baby>().StartFlying = true;
+                BabyGO.GetComponent<Baby>().StartFlying = true;
 
-                GO4.transform.parent = transform;
+                BabyGO.transform.parent = transform;
             }
         }  
 	}

@@ -121,12 +121,12 @@ public class PlayerControls : MonoBehaviour {
 								Debug.DrawRay(contact.point, contact.normal, Color.red,6);
 								Debug.DrawLine(contact.point,transform.position, Color.yellow,6);
 
-								float Angle1 = Vector3.Angle (contact.normal, Vector3.up);
+								float Angle = Vector3.Angle (contact.normal, Vector3.up);
 
-								if(Angle1 > 135 && Angle1 < 225){
+								if(Angle > 135 && Angle < 225){
 										FunctionsGenerals.PlaySoundFx(AudioSourceTile,Sound_Tile,1f,Random.Range(2.0f,2.3f),false);
 		
-								}else if(Angle1 < 45 || Angle1 > 315){
+								}else if(Angle < 45 || Angle > 315){
 										
 										// Counted as a landing only when the player's center is
 										// above the contact, so side grazes on a floor tile don't
