@@ -1,4 +1,4 @@
-// Jobs 9 to 19 of shared/jobs.md: the levels, from the start screen to the win and game-over screens, and the services they call.
+// The levels, from the start screen to the win and game-over screens, and the services they call.
 using System;
 using UnityEngine;
 using Xunit;

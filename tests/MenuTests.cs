@@ -1,4 +1,4 @@
-// Jobs 1 to 8 and 20 to 24 of shared/jobs.md: the splash, the menus, the options and the services behind them.
+// The splash, the menus, the options and the services behind them.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// The rules the jobs rest on: time display, scoring, achievement bands, the mute rule, the chrono, the pool, speed and ad chance.
+// The rules the game rests on: time display, scoring, achievement bands, the mute rule, the chrono, the pool, speed and ad chance.
 using UnityEngine;
 using Xunit;
 
